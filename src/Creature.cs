@@ -1,0 +1,4 @@
+public class Creature
+{
+    public string Name;
+}

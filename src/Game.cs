@@ -1,0 +1,5 @@
+public static class Game
+{
+    public static World World;
+    public static int FameLv;
+}

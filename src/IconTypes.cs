@@ -1,0 +1,5 @@
+public enum IconTypes
+{
+    None,
+    Ok
+}

@@ -1,0 +1,4 @@
+public class TextureAtlas
+{
+    public TextureAtlasEntry[] Entries;
+}

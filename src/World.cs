@@ -1,0 +1,4 @@
+public class World
+{
+    public TownResources Resources = new TownResources();
+}
