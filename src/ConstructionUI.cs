@@ -74,9 +74,7 @@ public class ConstructionUI : BuildingDialogUI
                 // Adding the length before the modulo keeps the index from going negative when
                 // stepping back from 0.
                 m_buildingType = (m_buildingType - 1 + BuildingType.GetTypes().Length) % BuildingType.GetTypes().Length;
-            } while (!CurrentType.Constructable
-                       || Town.UniqueAndExists(CurrentType)
-				       || !Town.IsAvailable(CurrentType));
+            } while (!IsConstructable(CurrentType));
 
 			SetConstructButton();
 		} else if (GameUI.Button(InfoRect.xMax - GameUI.ButtonWidth, InfoRect.yMax - GameUI.ButtonWidth - GameUI.ButtonSpacing, NextBuildingButton))
