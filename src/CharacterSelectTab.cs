@@ -94,9 +94,10 @@ public class CharacterSelectTab : BuildingTab
                 if (GameUI.DrawProfile(hero, x, y, bmode, enabled))
                 {
                     CharacterSelected(hero);
-                    // Returning right after a selection skips the rest of the loop and the
-                    // EndGroup call for this pass, since the list has just been rebuilt.
+                    // Returning right after a selection skips the rest of the loop, since the list
+                    // has just been rebuilt.
                     UpdateCharacterList();
+                    GameUI.EndGroup();
                     return;
                 }
 

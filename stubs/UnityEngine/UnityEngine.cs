@@ -94,23 +94,22 @@ namespace UnityEngine
 
         public EventType type;
         public Vector2 mousePosition;
-        // the groups open in this pass
-        internal List<Rect> m_groups = new List<Rect>();
     }
 
     public static class GUI
     {
         public static bool enabled = true;
         public static Color contentColor = Color.white;
+        static List<Rect> m_groups = new List<Rect>();
 
         public static void BeginGroup(Rect position)
         {
-            Event.current.m_groups.Add(position);
+            m_groups.Add(position);
         }
 
         public static void EndGroup()
         {
-            Event.current.m_groups.RemoveAt(Event.current.m_groups.Count - 1);
+            m_groups.RemoveAt(m_groups.Count - 1);
         }
 
         public static void Box(Rect position, string text)
@@ -139,7 +138,7 @@ namespace UnityEngine
 
         static Rect Draw(string kind, Rect r, string text)
         {
-            foreach (Rect group in Event.current.m_groups)
+            foreach (Rect group in m_groups)
             {
                 r.x += group.x;
                 r.y += group.y;
