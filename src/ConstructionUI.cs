@@ -36,9 +36,8 @@ public class ConstructionUI : BuildingDialogUI
 
 	void SetConstructButton()
 	{
-		AnimatedTextureAtlas wt = WorldTiles;
         TextureAnimationEntry entry = WorldTiles.FindAnimation(CurrentType.WorldIconName);
-        m_buildingEntry = wt.Entries[entry.Frames[0]];
+        m_buildingEntry = WorldTiles.Entries[entry.Frames[0]];
         ConstructButton = GameUI.CreateButtonInfo(string.Empty, CurrentType.Name, 
                                                   WorldTiles, entry.Frames[0]);
 	}
