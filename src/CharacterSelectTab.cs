@@ -40,8 +40,7 @@ public class CharacterSelectTab : BuildingTab
 
     protected virtual TownResources GetCost(Character hero)
     {
-        TownResources costs = new TownResources();
-        return costs;
+        return new TownResources();
     }
 
     public override void TabSelected()
